@@ -16,10 +16,10 @@ namespace XEvent_Console
         static void Main(string[] args)
         {
             // Create a connection to your SQL Server instance
-            var ssqlCon = new SqlConnection(@"server=.;integrated Security=sspi");
+            var sqlCon = new SqlConnection(@"server=.;integrated Security=sspi");
 
             // Wrap it with a server connection object
-            var sqlStoreCon = new SqlStoreConnection(ssqlCon);
+            var sqlStoreCon = new SqlStoreConnection(sqlCon);
 
             // The XEventStore 
             var xeStore = new XEStore(sqlStoreCon);
